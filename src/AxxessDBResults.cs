@@ -1,0 +1,84 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+partial class AxxessDBResults
+{
+    protected int numRows;
+    protected int numCols;
+
+    protected String[] ColumnNames;
+    protected List<Object[]> RowResults;
+
+    /// <summary>
+    /// This funcion uses the sqlstatement in the first entry to call the second function.  Please
+    /// note that you are responsible for opening and closing the database for such a call.
+    /// </summary>
+    /// <param name="SQLStatement">This is the SQL Command to the execured.</param>
+    /// <param name="i">This is the pointer to an int that has the value of zero in it to start.  This is 
+    /// required for the sqlite3 command.</param>
+    /// <param name="ThreadedApp">Set this to true if your application using the AxxessDB.dll has more than one 
+    /// thread making calls to the dll.  For instance the BelvoraUpdater runs on a secondary thread updating
+    /// the camera.  If manala.exe was making calls to the dll then this flag will be set to true.</param>
+    public static unsafe AxxessDBResults ExecuteSQLStatement(String SQLStatement, int* i, bool ThreadedApp)
+    {
+        sqlite3* db = AxxessDB.getDatabase(ThreadedApp);
+        AxxessDBResults res = ExecuteSQLStatement(db, SQLStatement, i);
+        Axxess.sqlite3_close(db);
+        return res;
+    }
+
+    public AxxessDBResults(int v)
+    {
+        RowResults = new List<object[]>();
+        ColumnNames = new string[v];
+    }
+
+    public int getRows()
+    {
+        return numRows;
+    }
+
+    public int getColumns()
+    {
+        return numCols;
+    }
+
+    public String getColumnName(int v)
+    {
+        if (v >= 0 && v < numCols)
+            return ColumnNames[v];
+        return null;
+    }
+
+    public int getColumnNumber(String columnName)
+    {
+        if (!ColumnNames.Contains(columnName))
+            return -1;
+        return Array.IndexOf(ColumnNames, columnName);
+    }
+
+    public bool hasColumn(String columnName)
+    {
+        return ColumnNames.Contains(columnName);
+    }
+
+    public object getResult(int v, String col)
+    {
+        int i;
+        if (!ColumnNames.Contains(col))
+            i = -1;
+        else
+            i = Array.IndexOf(ColumnNames, col);
+
+        return getResult(v, i);
+    }
+
+    public object getResult(int row, int col)
+    {
+        if (row >= 0 && row < numRows && col >= 0 && col < numCols)
+            return RowResults[row][col];
+        return null;
+    }
+
+};
