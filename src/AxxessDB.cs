@@ -3,9 +3,130 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.IO;
 using System.Security.Cryptography;
+using System.Text;
 
 partial class AxxessDB
 {
+    private static unsafe sbyte* dbPath;
+
+    private const String schema =
+        "CREATE TABLE IF NOT EXISTS Firmware (BoardID TEXT PRIMARY KEY, Data BLOB);" +
+        "CREATE TABLE IF NOT EXISTS FirmwareAlternates (BoardID TEXT, AltID TEXT, Description TEXT);" +
+        "CREATE TABLE IF NOT EXISTS AdditionalFiles (BoardID TEXT, SectionID TEXT, SectionNumber INTEGER);" +
+        "CREATE TABLE IF NOT EXISTS Connections (USBVID INTEGER, USBPID INTEGER, ConnectionType TEXT, PRIMARY KEY (USBVID, USBPID));" +
+        "CREATE TABLE IF NOT EXISTS BelvoraUpdaterSupportedBoards (BoardID TEXT);";
+
+    /// <summary>
+    /// Opens the database at getPath(), creating the file and its tables when they are missing.
+    /// Returns null when it cannot be opened.
+    /// </summary>
+    /// <param name="ThreadedApp">true when several threads share the connection (SQLite's full-mutex mode)</param>
+    public static unsafe sqlite3* getDatabase(bool ThreadedApp)
+    {
+        sqlite3* db;
+        int flags = Axxess.SQLITE_OPEN_READWRITE | Axxess.SQLITE_OPEN_CREATE | (ThreadedApp ? Axxess.SQLITE_OPEN_FULLMUTEX : 0);
+        int ret = Axxess.sqlite3_open_v2(getPath(), &db, flags, 0);
+        if (0 == ret)
+        {
+            void* sqlPtr = (void*)Marshal.StringToHGlobalAnsi(schema);
+            ret = Axxess.sqlite3_exec(db, (sbyte*)sqlPtr, 0, 0, 0);
+            Marshal.FreeHGlobal((IntPtr)sqlPtr);
+        }
+        if (0 != checkResult(db, ret, schema))
+        {
+            Axxess.sqlite3_close(db);
+            return null;
+        }
+        return db;
+    }
+
+    /// <summary>
+    /// Logs SQLite's error message when ret is not 0, and returns ret.
+    /// </summary>
+    internal static unsafe int checkResult(sqlite3* db, int ret, String sql)
+    {
+        if (0 != ret)
+            Logging.Log(Logging.DEBUG_CRITICAL, "sqlite3 returned code " + ret + " for \"" + sql + "\": " +
+                Marshal.PtrToStringAnsi(Axxess.sqlite3_errmsg(db)));
+        return ret;
+    }
+
+    /// <summary>
+    /// Prepares sql and binds its ? parameters in order: a byte[] as a blob, anything else as text.
+    /// </summary>
+    internal static unsafe int prepare(sqlite3* db, sqlite3_stmt** stmt, String sql, params Object[] values)
+    {
+        int ret;
+        byte[] sqlBytes = Encoding.UTF8.GetBytes(sql + "\0");
+        fixed (byte* sqlPtr = sqlBytes)
+            ret = Axxess.sqlite3_prepare_v2(db, sqlPtr, -1, stmt, 0);
+
+        for (int i = 0; 0 == ret && i < values.Length; ++i)
+        {
+            byte[] data = values[i] as byte[] ?? Encoding.UTF8.GetBytes(values[i].ToString());
+            // -1 is SQLITE_TRANSIENT: SQLite keeps its own copy of the value.
+            fixed (byte* dataPtr = data)
+                ret = values[i] is byte[] ? Axxess.sqlite3_bind_blob(*stmt, i + 1, dataPtr, data.Length, -1)
+                                          : Axxess.sqlite3_bind_text(*stmt, i + 1, dataPtr, data.Length, -1);
+        }
+        if (0 != checkResult(db, ret, sql))
+            Axxess.sqlite3_finalize(*stmt);
+        return ret;
+    }
+
+    /// <summary>
+    /// Runs a statement that returns no rows, with its parameters bound; returns SQLite's result code.
+    /// </summary>
+    private static unsafe int execute(sqlite3* db, String sql, params Object[] values)
+    {
+        sqlite3_stmt* stmt;
+        int ret = prepare(db, &stmt, sql, values);
+        if (0 != ret)
+            return ret;
+        Axxess.sqlite3_step(stmt);
+        return checkResult(db, Axxess.sqlite3_finalize(stmt), sql);
+    }
+
+    /// <summary>
+    /// Reads a column of the current row as SQLite types it: String, long, double, byte[] or null.
+    /// </summary>
+    internal static unsafe Object readColumn(sqlite3_stmt* stmt, int col)
+    {
+        switch (Axxess.sqlite3_column_type(stmt, col))
+        {
+            case 1: // SQLITE_INTEGER
+                return Axxess.sqlite3_column_int64(stmt, col);
+            case 2: // SQLITE_FLOAT
+                return Axxess.sqlite3_column_double(stmt, col);
+            case 3: // SQLITE_TEXT
+                byte* text = Axxess.sqlite3_column_text(stmt, col);
+                return Encoding.UTF8.GetString(text, Axxess.sqlite3_column_bytes(stmt, col));
+            case 4: // SQLITE_BLOB
+                IntPtr blob = Axxess.sqlite3_column_blob(stmt, col);
+                byte[] data = new byte[Axxess.sqlite3_column_bytes(stmt, col)];
+                if (data.Length > 0)
+                    Marshal.Copy(blob, data, 0, data.Length);
+                return data;
+            default: // SQLITE_NULL
+                return null;
+        }
+    }
+
+    /// <summary>
+    /// Returns the firmware stored for boardID, or null when the board has none.
+    /// </summary>
+    private static unsafe byte[] loadFirmware(sqlite3* db, String boardID)
+    {
+        sqlite3_stmt* stmt;
+        byte[] firmware = null;
+        if (0 != prepare(db, &stmt, "SELECT Data FROM Firmware WHERE BoardID = ?", boardID))
+            return null;
+        if (Axxess.SQLITE_ROW == Axxess.sqlite3_step(stmt))
+            firmware = readColumn(stmt, 0) as byte[];
+        Axxess.sqlite3_finalize(stmt);
+        return firmware;
+    }
+
     protected static unsafe sbyte * getPath()
     {
         if (dbPath == null)
@@ -82,7 +203,12 @@ partial class AxxessDB
 
     public static unsafe int removeEntry(sqlite3* db, String boardID)
     {
-        return 1;
+        return execute(db, "DELETE FROM Firmware WHERE BoardID = ?", boardID);
+    }
+
+    public static unsafe int addEntry(sqlite3* db, String boardID, byte[] firmware)
+    {
+        return execute(db, "REPLACE INTO Firmware (BoardID, Data) VALUES (?, ?)", boardID, firmware);
     }
 
     public static unsafe int addConnectionType(sqlite3* db, int USBVID, int USBPID, String connectionType)

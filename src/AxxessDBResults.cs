@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.InteropServices;
 
 partial class AxxessDBResults
 {
@@ -25,6 +26,37 @@ partial class AxxessDBResults
         sqlite3* db = AxxessDB.getDatabase(ThreadedApp);
         AxxessDBResults res = ExecuteSQLStatement(db, SQLStatement, i);
         Axxess.sqlite3_close(db);
+        return res;
+    }
+
+    /// <summary>
+    /// Runs SQLStatement on db and returns its column names and rows, each value as SQLite types it;
+    /// *i is incremented for every row read. Returns null when SQLite refuses the statement.
+    /// </summary>
+    public static unsafe AxxessDBResults ExecuteSQLStatement(sqlite3* db, String SQLStatement, int* i)
+    {
+        sqlite3_stmt* stmt;
+        int col;
+        if (0 != AxxessDB.prepare(db, &stmt, SQLStatement))
+            return null;
+
+        AxxessDBResults res = new AxxessDBResults(Axxess.sqlite3_column_count(stmt));
+        res.numCols = res.ColumnNames.Length;
+        for (col = 0; col < res.numCols; ++col)
+            res.ColumnNames[col] = Marshal.PtrToStringAnsi(Axxess.sqlite3_column_name(stmt, col));
+
+        while (Axxess.SQLITE_ROW == Axxess.sqlite3_step(stmt))
+        {
+            Object[] row = new Object[res.numCols];
+            for (col = 0; col < res.numCols; ++col)
+                row[col] = AxxessDB.readColumn(stmt, col);
+            res.RowResults.Add(row);
+            ++*i;
+        }
+        res.numRows = res.RowResults.Count;
+
+        if (0 != AxxessDB.checkResult(db, Axxess.sqlite3_finalize(stmt), SQLStatement))
+            return null;
         return res;
     }
 

@@ -2,6 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 
+/// <summary>
+/// Third field of an app mode line: whether the mode offers OEM programming.
+/// </summary>
+enum OEMProgrammingOption_t
+{
+    OEM_PROGRAMMING_NONE = 0,
+    OEM_PROGRAMMING_OPTIONAL = 1,
+    OEM_PROGRAMMING_REQUIRED = 2
+}
+
 class Switch12VFunction384
 {
     public int      id;
