@@ -54,7 +54,8 @@ static class Program
                 : "chosen alternate: " + BootloadState.alternatesText[BootloadState.alternateChosen]);
         }
 
-        new HelpWindow(1).ShowDialog();
+        using (HelpWindow help = new HelpWindow(1))
+            help.ShowDialog();
         return 0;
     }
 }

@@ -14,11 +14,13 @@ namespace PCAxxessUpdater
         /// </summary>
         public static DialogResult doPopup()
         {
-            FirmwareUpdateChoiceDialog firmwareUpdateChoiceDialog = new FirmwareUpdateChoiceDialog();
-            DialogResult result = firmwareUpdateChoiceDialog.ShowDialog();
-            // Call the form's Close method to close the form.
-            firmwareUpdateChoiceDialog.Close();
-            return result;
+            using (FirmwareUpdateChoiceDialog firmwareUpdateChoiceDialog = new FirmwareUpdateChoiceDialog())
+            {
+                DialogResult result = firmwareUpdateChoiceDialog.ShowDialog();
+                // Call the form's Close method to close the form; a modal form is only freed by Dispose.
+                firmwareUpdateChoiceDialog.Close();
+                return result;
+            }
         }
 
         public FirmwareUpdateChoiceDialog()

@@ -27,9 +27,9 @@ namespace PCAxxessUpdater
             {
                 try
                 {
-                    raw = new System.IO.StreamReader(
-                                System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(name)
-                                ).ReadToEnd();
+                    using (System.IO.StreamReader reader = new System.IO.StreamReader(
+                                System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(name)))
+                        raw = reader.ReadToEnd();
 
                 }
                 catch (Exception e)
