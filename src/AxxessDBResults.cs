@@ -60,10 +60,10 @@ partial class AxxessDBResults
         return res;
     }
 
-    public AxxessDBResults(int v)
+    public AxxessDBResults(int columns)
     {
         RowResults = new List<object[]>();
-        ColumnNames = new string[v];
+        ColumnNames = new string[columns];
     }
 
     public int getRows()
@@ -76,10 +76,10 @@ partial class AxxessDBResults
         return numCols;
     }
 
-    public String getColumnName(int v)
+    public String getColumnName(int col)
     {
-        if (v >= 0 && v < numCols)
-            return ColumnNames[v];
+        if (col >= 0 && col < numCols)
+            return ColumnNames[col];
         return null;
     }
 
@@ -95,7 +95,7 @@ partial class AxxessDBResults
         return ColumnNames.Contains(columnName);
     }
 
-    public object getResult(int v, String col)
+    public object getResult(int row, String col)
     {
         int i;
         if (!ColumnNames.Contains(col))
@@ -103,7 +103,7 @@ partial class AxxessDBResults
         else
             i = Array.IndexOf(ColumnNames, col);
 
-        return getResult(v, i);
+        return getResult(row, i);
     }
 
     public object getResult(int row, int col)
