@@ -26,7 +26,7 @@ namespace PCAxxessUpdater
         /// </summary>
         public LocalizedAddCamField()
         {
-            this.id = (int)(-1);
+            this.id = -1;
             this.localizedName = "";
         }
 
